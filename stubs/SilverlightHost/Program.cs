@@ -1,0 +1,36 @@
+// Stand-in for the Silverlight plug-in: it creates the App, raises Startup and prints the grid of
+// the page it shows.
+using System;
+using System.Linq;
+using System.Windows.Controls;
+using System.Windows.Media;
+using Telerik.Windows.Controls;
+using TestingProject;
+
+namespace SilverlightHost
+{
+    /// <summary>
+    /// The plug-in's part: starts the application and shows its grid as text.
+    /// </summary>
+    public static class Program
+    {
+        public static void Main()
+        {
+            App app = new App();
+            app.RaiseStartup();
+            RadGridView grid = ((Grid)((UserControl)app.RootVisual).Content).Children.OfType<RadGridView>().First();
+            Program.Print(grid);
+        }
+
+        private static void Print(RadGridView grid)
+        {
+            SolidColorBrush background = grid.Background as SolidColorBrush;
+            Console.WriteLine("Background: " + (background == null ? "none" : background.Color.ToString()));
+            Console.WriteLine(string.Join("\t", grid.Columns.Select(column => column.Name)));
+            foreach (object item in grid.ItemsSource)
+            {
+                Console.WriteLine(string.Join("\t", grid.Columns.Select(column => column.GetValue(item))));
+            }
+        }
+    }
+}

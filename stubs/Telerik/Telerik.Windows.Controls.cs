@@ -1,0 +1,68 @@
+// Stand-in for the RadControls' Telerik.Windows.Controls: the theme, the style manager and the grid.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Controls;
+using Portable.Xaml.Markup;
+
+[assembly: XmlnsDefinition("http://schemas.telerik.com/2008/xaml/presentation", "Telerik.Windows.Controls")]
+
+namespace Telerik.Windows.Controls
+{
+    /// <summary>
+    /// A theme: the XAML that holds its styles.
+    /// </summary>
+    public class Theme
+    {
+        public Uri Source { get; set; }
+    }
+
+    /// <summary>
+    /// Holds the theme of the whole application.
+    /// </summary>
+    public static class StyleManager
+    {
+        public static Theme ApplicationTheme { get; set; }
+    }
+
+    /// <summary>
+    /// A grid that shows its items as rows, with a column generated for each public property.
+    /// </summary>
+    public class RadGridView : Control
+    {
+        private IEnumerable itemsSource;
+
+        public event EventHandler<GridViewCellValidatingEventArgs> CellValidating;
+
+        public IList<PropertyInfo> Columns { get; private set; }
+
+        /// <summary>
+        /// Setting the items generates the columns from the public properties of the items, in their
+        /// declared order.
+        /// </summary>
+        public IEnumerable ItemsSource
+        {
+            get
+            {
+                return this.itemsSource;
+            }
+            set
+            {
+                this.itemsSource = value;
+                this.Columns = value.Cast<object>().Take(1).SelectMany(item => item.GetType().GetProperties()).OrderBy(property => property.MetadataToken).ToList();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Data of the CellValidating event: whether the edit is valid, and the message shown when not.
+    /// </summary>
+    public class GridViewCellValidatingEventArgs : EventArgs
+    {
+        public bool IsValid { get; set; } = true;
+
+        public string ErrorMessage { get; set; }
+    }
+}

@@ -1,0 +1,32 @@
+using System.Linq;
+using System.Windows.Controls;
+using Telerik.Windows.Controls;
+using TestingProject;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The application's jobs, with App created and started as the plug-in does it.
+    /// </summary>
+    public class AppTests
+    {
+        private static RadGridView StartGrid()
+        {
+            App app = new App();
+            app.RaiseStartup();
+            return (RadGridView)Assert.IsType<MainPage>(app.RootVisual).FindName("radGridView1");
+        }
+
+        [Fact]
+        public void StartShowsMainPageWithTenRowsOfThreeNumbers()
+        {
+            RadGridView grid = AppTests.StartGrid();
+
+            Assert.Equal(new[] { "Value1", "Value2", "Value3" }, grid.Columns.Select(column => column.Name));
+            Assert.Equal(10, grid.ItemsSource.Cast<Data>().Count());
+            Assert.All(grid.ItemsSource.Cast<Data>().SelectMany(row => new[] { row.Value1, row.Value2, row.Value3 }),
+                value => Assert.InRange(int.Parse(value), 0, 999999));
+        }
+    }
+}
