@@ -28,5 +28,16 @@ namespace Tests
             Assert.All(grid.ItemsSource.Cast<Data>().SelectMany(row => new[] { row.Value1, row.Value2, row.Value3 }),
                 value => Assert.InRange(int.Parse(value), 0, 999999));
         }
+
+        [Fact]
+        public void EditIsRejectedAndRowKeepsItsValue()
+        {
+            RadGridView grid = AppTests.StartGrid();
+            Data row = grid.ItemsSource.Cast<Data>().First();
+            string old = row.Value1;
+
+            Assert.Equal("Erorrrrr", grid.CommitCellEdit(0, "Value1", "5"));
+            Assert.Equal(old, row.Value1);
+        }
     }
 }

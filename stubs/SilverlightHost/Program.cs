@@ -1,5 +1,6 @@
-// Stand-in for the Silverlight plug-in: it creates the App, raises Startup and prints the grid of
-// the page it shows.
+// Stand-in for the Silverlight plug-in: it creates the App, raises Startup, prints the grid of the
+// page it shows, hands each typed line "ROW COLUMN VALUE" to the grid as a cell edit and raises Exit
+// at the end of input.
 using System;
 using System.Linq;
 using System.Windows.Controls;
@@ -20,6 +21,18 @@ namespace SilverlightHost
             app.RaiseStartup();
             RadGridView grid = ((Grid)((UserControl)app.RootVisual).Content).Children.OfType<RadGridView>().First();
             Program.Print(grid);
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] parts = line.Split(' ', 3);
+                string error = grid.CommitCellEdit(int.Parse(parts[0]), parts[1], parts[2]);
+                if (error != null)
+                {
+                    Console.WriteLine("row " + parts[0] + ", " + parts[1] + ": " + error);
+                }
+                Program.Print(grid);
+            }
+            app.RaiseExit();
         }
 
         private static void Print(RadGridView grid)

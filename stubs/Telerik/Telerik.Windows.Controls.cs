@@ -54,6 +54,24 @@ namespace Telerik.Windows.Controls
                 this.Columns = value.Cast<object>().Take(1).SelectMany(item => item.GetType().GetProperties()).OrderBy(property => property.MetadataToken).ToList();
             }
         }
+
+        /// <summary>
+        /// Commits the text typed into one cell when the CellValidating handlers leave it valid;
+        /// otherwise the item keeps its value and the error message is given back.
+        /// </summary>
+        public string CommitCellEdit(int rowIndex, string columnName, string text)
+        {
+            object item = this.itemsSource.Cast<object>().ElementAt(rowIndex);
+            PropertyInfo column = this.Columns.First(property => property.Name == columnName);
+            GridViewCellValidatingEventArgs e = new GridViewCellValidatingEventArgs();
+            this.CellValidating?.Invoke(this, e);
+            if (!e.IsValid)
+            {
+                return e.ErrorMessage;
+            }
+            column.SetValue(item, text);
+            return null;
+        }
     }
 
     /// <summary>
