@@ -1,5 +1,5 @@
 using System.Linq;
-using System.Windows.Controls;
+using System.Windows.Media;
 using Telerik.Windows.Controls;
 using TestingProject;
 using Xunit;
@@ -38,6 +38,14 @@ namespace Tests
 
             Assert.Equal("Erorrrrr", grid.CommitCellEdit(0, "Value1", "5"));
             Assert.Equal(old, row.Value1);
+        }
+
+        [Fact]
+        public void GridTakesBackgroundFromTheme()
+        {
+            RadGridView grid = AppTests.StartGrid();
+
+            Assert.Equal("#FFE9EEF4", ((SolidColorBrush)grid.Background).Color.ToString());
         }
     }
 }

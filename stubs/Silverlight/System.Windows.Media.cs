@@ -80,7 +80,13 @@ namespace System.Windows.Media
 
         public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
         {
-            return new SolidColorBrush((Color)typeof(Colors).GetProperty((string)value).GetValue(null));
+            string text = (string)value;
+            if (text.StartsWith("#"))
+            {
+                uint argb = uint.Parse(text.Substring(1), NumberStyles.HexNumber);
+                return new SolidColorBrush(Color.FromArgb((byte)(argb >> 24), (byte)(argb >> 16), (byte)(argb >> 8), (byte)argb));
+            }
+            return new SolidColorBrush((Color)typeof(Colors).GetProperty(text).GetValue(null));
         }
     }
 }

@@ -133,7 +133,29 @@ namespace System.Windows
     }
 
     /// <summary>
-    /// Resources keyed by name.
+    /// Property values shared by the elements of one type.
+    /// </summary>
+    [ContentProperty("Setters")]
+    [DictionaryKeyProperty("TargetType")]
+    public class Style
+    {
+        public Type TargetType { get; set; }
+
+        public List<Setter> Setters { get; } = new List<Setter>();
+    }
+
+    /// <summary>
+    /// One property value of a style.
+    /// </summary>
+    public class Setter
+    {
+        public string Property { get; set; }
+
+        public object Value { get; set; }
+    }
+
+    /// <summary>
+    /// Resources keyed by name or, for a style, by its target type.
     /// </summary>
     public class ResourceDictionary : Dictionary<object, object>
     {

@@ -2,8 +2,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
+using System.Windows;
 using System.Windows.Controls;
 using Portable.Xaml.Markup;
 
@@ -35,6 +37,24 @@ namespace Telerik.Windows.Controls
         private IEnumerable itemsSource;
 
         public event EventHandler<GridViewCellValidatingEventArgs> CellValidating;
+
+        /// <summary>
+        /// A new grid takes the style that the application theme gives its type, each setter's value
+        /// converted to its property's type.
+        /// </summary>
+        public RadGridView()
+        {
+            if (StyleManager.ApplicationTheme != null)
+            {
+                ResourceDictionary resources = new ResourceDictionary();
+                Application.LoadComponent(resources, StyleManager.ApplicationTheme.Source);
+                foreach (Setter setter in ((Style)resources[typeof(RadGridView)]).Setters)
+                {
+                    PropertyInfo property = typeof(RadGridView).GetProperty(setter.Property);
+                    property.SetValue(this, TypeDescriptor.GetConverter(property.PropertyType).ConvertFrom(setter.Value));
+                }
+            }
+        }
 
         public IList<PropertyInfo> Columns { get; private set; }
 
