@@ -1,4 +1,7 @@
+using System;
+using System.IO;
 using System.Linq;
+using System.Windows;
 using System.Windows.Media;
 using Telerik.Windows.Controls;
 using TestingProject;
@@ -46,6 +49,29 @@ namespace Tests
             RadGridView grid = AppTests.StartGrid();
 
             Assert.Equal("#FFE9EEF4", ((SolidColorBrush)grid.Background).Color.ToString());
+        }
+
+        [Fact]
+        public void UnhandledExceptionIsReportedToThePage()
+        {
+            App app = new App();
+            Exception exception = Assert.Throws<InvalidOperationException>(() => AppTests.Throw(3));
+            StringWriter console = new StringWriter();
+            Console.SetError(console);
+
+            Assert.True(app.RaiseUnhandledException(exception));
+            Deployment.Current.Dispatcher.Run();
+
+            Assert.Contains("Uncaught Error: Unhandled Error in Silverlight Application say 'hi'\nbye   at Tests.AppTests.Throw", console.ToString());
+        }
+
+        private static void Throw(int depth)
+        {
+            if (depth == 0)
+            {
+                throw new InvalidOperationException("say \"hi\"\r\nbye");
+            }
+            AppTests.Throw(depth - 1);
         }
     }
 }

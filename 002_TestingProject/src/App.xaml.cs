@@ -62,9 +62,9 @@ namespace TestingProject
                 // follows the message text directly on the same line.
                 string errorMsg = e.ExceptionObject.Message + e.ExceptionObject.StackTrace;
                 // The text is embedded in a double-quoted JavaScript string literal, so double
-                // quotes become single quotes and CRLF pairs become the two-character escape \n so
-                // the generated script still parses.
-                errorMsg = errorMsg.Replace('"', '\'').Replace("\r\n", @"\n");
+                // quotes become single quotes and CRLF pairs and bare LFs become the two-character
+                // escape \n so the generated script still parses.
+                errorMsg = errorMsg.Replace('"', '\'').Replace("\r\n", "\n").Replace("\n", @"\n");
 
                 // Throwing from evaluated script hands the error to the host page's script error
                 // handling.

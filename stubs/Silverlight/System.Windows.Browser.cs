@@ -2,6 +2,7 @@
 // evaluated by the served package Jint.
 using System;
 using Jint;
+using Jint.Runtime;
 
 namespace System.Windows.Browser
 {
@@ -14,7 +15,8 @@ namespace System.Windows.Browser
     }
 
     /// <summary>
-    /// The page's window, with one script engine for the page.
+    /// The page's window, with one script engine for the page. An error that a script throws, or
+    /// a script that doesn't parse, goes to standard error as a browser's console shows it.
     /// </summary>
     public class HtmlWindow
     {
@@ -22,7 +24,15 @@ namespace System.Windows.Browser
 
         public object Eval(string code)
         {
-            return this.engine.Evaluate(code).ToObject();
+            try
+            {
+                return this.engine.Evaluate(code).ToObject();
+            }
+            catch (JavaScriptException e)
+            {
+                Console.Error.WriteLine("Uncaught " + e.Error);
+                return null;
+            }
         }
     }
 }
