@@ -2,7 +2,6 @@
 // XAML is loaded by the served package Portable.Xaml.
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using Portable.Xaml;
